@@ -58,6 +58,16 @@ namespace TileViewWithSelection
                 }
             }
         }
+
+        private void AddButton_Click(object sender, RoutedEventArgs e)
+        {
+            ((MainPageViewModel)this.DataContext).AddItem();
+        }
+
+        private void DeleteButton_Click(object sender, RoutedEventArgs e)
+        {
+            ((MainPageViewModel)this.DataContext).DeleteItem();
+        }
     }
 
     public class Contact
