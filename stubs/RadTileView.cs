@@ -72,7 +72,6 @@ namespace Telerik.Windows.Controls
             if (this.SelectionMode == SelectionMode.Single && e.AddedItems.Count > 0 && this.SelectedItems.Count > 1)
             {
                 this.SelectedItem = e.AddedItems[0];
-                return;
             }
 
             base.OnSelectionChanged(e);
