@@ -42,12 +42,11 @@ namespace TileViewWithSelection
                     {
                         // Only a Border or TextBlock hit, meaning the header or the text, counts
                         // as a click on a tile.
-                        if (result.VisualHit is Border || result.VisualHit as TextBlock != null)
+                        if (result.VisualHit is Border || result.VisualHit is TextBlock)
                         {
-                            var foo = result.VisualHit as FrameworkElement;
                             // The cast yields null for tiles that are not MyItem, and those are
                             // left alone.
-                            item = foo.ParentOfType<RadTileViewItem>() as MyItem;
+                            item = result.VisualHit.ParentOfType<RadTileViewItem>() as MyItem;
                         }
                     }
                 }
@@ -92,7 +91,7 @@ namespace TileViewWithSelection
             typeof(bool), typeof(MyItem), new PropertyMetadata(false, OnIsSelectedChanged));
 
         public static readonly DependencyProperty HeaderForegroundProperty = DependencyProperty.Register("HeaderForeground",
-            typeof(System.Windows.Media.Brush), typeof(MyItem), new PropertyMetadata(Brushes.Black));
+            typeof(Brush), typeof(MyItem), new PropertyMetadata(Brushes.Black));
 
         static MyItem()
         {
