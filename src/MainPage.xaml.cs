@@ -17,32 +17,32 @@ namespace TileViewWithSelection
             }
         }
 
-        private void Button_Click(object sender, RoutedEventArgs e)
+        private void SelectIndexButton_Click(object sender, RoutedEventArgs e)
         {
             myTileView.SelectedIndex = 10;
         }
 
-        private void Button_Click_1(object sender, RoutedEventArgs e)
+        private void AddToSelectionButton_Click(object sender, RoutedEventArgs e)
         {
             // Unlike SelectedIndex or SelectedItem, this adds to any existing selection; with
             // SelectionMode bound to "Single" from the dropdown, the grid may keep only this tile.
             this.myTileView.SelectedItems.Add(this.myTileView.Items[20]);
         }
 
-        private void Button_Click_2(object sender, RoutedEventArgs e)
+        private void SelectItemButton_Click(object sender, RoutedEventArgs e)
         {
             this.myTileView.SelectedItem = this.myTileView.Items[30];
         }
 
-        private void Button_Click_3(object sender, RoutedEventArgs e)
+        private void AddMaximizedTileButton_Click(object sender, RoutedEventArgs e)
         {
             RadTileViewItem testTile = new RadTileViewItem();
-            RadFluidContentControl myCntCtrl = new RadFluidContentControl();
-            myCntCtrl.SmallContent = "Small content - demo";
-            myCntCtrl.Content = "Content - demo";
-            myCntCtrl.LargeContent = "Content - large";
-            myCntCtrl.State = FluidContentControlState.Large;
-            testTile.Content = myCntCtrl;
+            RadFluidContentControl fluidContentControl = new RadFluidContentControl();
+            fluidContentControl.SmallContent = "Small content - demo";
+            fluidContentControl.Content = "Content - demo";
+            fluidContentControl.LargeContent = "Content - large";
+            fluidContentControl.State = FluidContentControlState.Large;
+            testTile.Content = fluidContentControl;
             // A RadTileView normally maximizes one tile at a time, so adding a second maximized
             // tile may restore the current one.
             testTile.TileState = TileViewItemState.Maximized;
